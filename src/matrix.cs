@@ -47,8 +47,8 @@ public class matrix : MonoBehaviour {
 		// Left-anchored check: columns 0, 1 and 2 must share the id of column 0 before longer runs
 		// are tested. A run that does not start at column 0 never pays here.
 		if (row1[0].GetComponent<icon>().id == row1[1].GetComponent<icon>().id && row1[0].GetComponent<icon>().id == row1[2].GetComponent<icon>().id) {
-			// The line indicator is spawned at the world origin once for each anchored match. If
-			// both the left and right checks succeed, it is spawned twice.
+			// The line indicator is spawned at the world origin once for each anchored match. Both
+			// checks succeed only on five of a kind, which returns first, so it is spawned once.
 			GameObject auss1 = Instantiate(numActive[0],new Vector3(0f,0f,0f), Quaternion.identity) as GameObject;
 			// Column 3 is compared only after columns 0 to 2 match. The run length is therefore 3,
 			// 4 or 5 consecutive symbols from the left.
@@ -131,6 +131,7 @@ public class matrix : MonoBehaviour {
 					GameObject hc23 = Instantiate (huicon1, row2 [2].transform.position, Quaternion.identity) as GameObject;
 					GameObject hc24 = Instantiate (huicon1, row2 [3].transform.position, Quaternion.identity) as GameObject;
 					GameObject hc25 = Instantiate (huicon1, row2 [4].transform.position, Quaternion.identity) as GameObject;
+					return;
 				} else {
 					Win (row2 [0].GetComponent<icon>().id,4);
 					GameObject hc21 = Instantiate (huicon1, row2 [0].transform.position, Quaternion.identity) as GameObject;
@@ -183,6 +184,7 @@ public class matrix : MonoBehaviour {
 					GameObject hc33 = Instantiate (huicon1, row3 [2].transform.position, Quaternion.identity) as GameObject;
 					GameObject hc34 = Instantiate (huicon1, row3 [3].transform.position, Quaternion.identity) as GameObject;
 					GameObject hc35 = Instantiate (huicon1, row3 [4].transform.position, Quaternion.identity) as GameObject;
+					return;
 				} else {
 					Win (row3 [0].GetComponent<icon>().id,4);
 					GameObject hc31 = Instantiate (huicon1, row3 [0].transform.position, Quaternion.identity) as GameObject;
@@ -239,6 +241,7 @@ public class matrix : MonoBehaviour {
 					GameObject hc33 = Instantiate (huicon, row1 [2].transform.position, Quaternion.identity) as GameObject;
 					GameObject hc34 = Instantiate (huicon, row2 [3].transform.position, Quaternion.identity) as GameObject;
 					GameObject hc35 = Instantiate (huicon, row3 [4].transform.position, Quaternion.identity) as GameObject;
+					return;
 				} else {
 					Win (row3 [0].GetComponent<icon>().id,4);
 					GameObject hc31 = Instantiate (huicon, row3 [0].transform.position, Quaternion.identity) as GameObject;
@@ -295,6 +298,7 @@ public class matrix : MonoBehaviour {
 					GameObject hc31 = Instantiate (huicon, row3 [2].transform.position, Quaternion.identity) as GameObject;
 					GameObject hc24 = Instantiate (huicon, row2 [3].transform.position, Quaternion.identity) as GameObject;
 					GameObject hc14 = Instantiate (huicon, row1 [4].transform.position, Quaternion.identity) as GameObject;
+					return;
 				} else {
 					Win (row1 [0].GetComponent<icon>().id,4);
 					GameObject hc11 = Instantiate (huicon, row1 [0].transform.position, Quaternion.identity) as GameObject;
@@ -348,6 +352,7 @@ public class matrix : MonoBehaviour {
 					GameObject hc23 = Instantiate (huicon, row2 [2].transform.position, Quaternion.identity) as GameObject;
 					GameObject hc34 = Instantiate (huicon, row3 [3].transform.position, Quaternion.identity) as GameObject;
 					GameObject hc35 = Instantiate (huicon, row3 [4].transform.position, Quaternion.identity) as GameObject;
+					return;
 				} else {
 					Win (row3 [0].GetComponent<icon>().id,4);
 					GameObject hc31 = Instantiate (huicon, row3 [0].transform.position, Quaternion.identity) as GameObject;
@@ -401,6 +406,7 @@ public class matrix : MonoBehaviour {
 					GameObject hc23 = Instantiate (huicon, row2 [2].transform.position, Quaternion.identity) as GameObject;
 					GameObject hc14 = Instantiate (huicon, row1 [3].transform.position, Quaternion.identity) as GameObject;
 					GameObject hc15 = Instantiate (huicon, row1 [4].transform.position, Quaternion.identity) as GameObject;
+					return;
 				} else {
 					Win (row1 [0].GetComponent<icon>().id,4);
 					GameObject hc11 = Instantiate (huicon, row1 [0].transform.position, Quaternion.identity) as GameObject;
@@ -454,6 +460,7 @@ public class matrix : MonoBehaviour {
 					GameObject hc33 = Instantiate (huicon, row3 [2].transform.position, Quaternion.identity) as GameObject;
 					GameObject hc34 = Instantiate (huicon, row3 [3].transform.position, Quaternion.identity) as GameObject;
 					GameObject hc25 = Instantiate (huicon, row2 [4].transform.position, Quaternion.identity) as GameObject;
+					return;
 				} else {
 					Win (row2 [0].GetComponent<icon>().id,4);
 					GameObject hc21 = Instantiate (huicon, row2 [0].transform.position, Quaternion.identity) as GameObject;
@@ -507,6 +514,7 @@ public class matrix : MonoBehaviour {
 					GameObject hc13 = Instantiate (huicon, row1 [2].transform.position, Quaternion.identity) as GameObject;
 					GameObject hc14 = Instantiate (huicon, row1 [3].transform.position, Quaternion.identity) as GameObject;
 					GameObject hc25 = Instantiate (huicon, row2 [4].transform.position, Quaternion.identity) as GameObject;
+					return;
 				} else {
 					Win (row2 [0].GetComponent<icon>().id,4);
 					GameObject hc21 = Instantiate (huicon, row2 [0].transform.position, Quaternion.identity) as GameObject;

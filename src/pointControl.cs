@@ -20,7 +20,7 @@ public class pointControl : MonoBehaviour {
 			mycredit=100;
 			txt_credit.text=mycredit+"";
 		}
-		// Ticks once per second; every 60 ticks adds 20 credits in memory without saving.
+		// Ticks once per second; every 60 ticks adds 20 credits, shown and saved.
 		InvokeRepeating("AddToMoney", 1f, 1f);
 	}
 	void AddToMoney()
@@ -31,6 +31,9 @@ public class pointControl : MonoBehaviour {
 			timeaddpiot=60;
 			TextTimeCredit.text="+ 20 credit";
 			mycredit += 20;
+			PlayerPrefs.SetInt("credit",mycredit);
+			txt_credit.text=mycredit+"";
+			PlayerPrefs.Save ();
 		}
 		
 	}
@@ -43,8 +46,8 @@ public class pointControl : MonoBehaviour {
 			tam+=credit;
 			txtWin.text=tam+"";
 		}
-		// Once credit reaches zero or below, changes are ignored and credit stays at zero.
-		if(mycredit>0){
+		// The balance after the change is tested, so the credit never goes below zero.
+		if(mycredit+credit>=0){
 			mycredit+=credit;
 			PlayerPrefs.SetInt("credit",mycredit);
 			txt_credit.text=mycredit+"";

@@ -94,6 +94,22 @@ public class jobs {
 	}
 
 	[Theory]
+	[InlineData(2, 1, 1, 1, 1, 1)]
+	[InlineData(3, 2, 2, 2, 2, 2)]
+	[InlineData(4, 2, 1, 0, 1, 2)]
+	[InlineData(5, 0, 1, 2, 1, 0)]
+	[InlineData(6, 2, 2, 1, 2, 2)]
+	[InlineData(7, 0, 0, 1, 0, 0)]
+	[InlineData(8, 1, 2, 2, 2, 1)]
+	[InlineData(9, 1, 0, 0, 0, 1)]
+	public void fiveOfAKindPaysOnceOnLines2To9(int line, params int[] rowOfColumn) {
+		int[][] rows = { new[] { 0, 1, 3, 0, 1 }, new[] { 0, 1, 3, 0, 1 }, new[] { 0, 1, 3, 0, 1 } };
+		for (int c = 0; c < 5; c++) rows[rowOfColumn[c]][c] = 2;
+		Assert.Equal(1200, pay(rows[0], rows[1], rows[2]));
+		Assert.Equal(1, shown("line" + line));
+	}
+
+	[Theory]
 	[InlineData(0, 15, 40, 200)]
 	[InlineData(3, 15, 40, 200)]
 	[InlineData(1, 5, 20, 100)]
@@ -124,15 +140,26 @@ public class jobs {
 	}
 
 	[Fact]
-	public void countdownGrants20Credits() {
+	public void winAtZeroCreditIsPaid() {
+		h.points.setCredit(-90);
+		h.command("spin");
+		Assert.Equal(0, PlayerPrefs.GetInt("credit"));
+		Assert.Equal(45, pay(new[] { 2, 2, 2, 3, 4 }, none2, none3));
+		Assert.Equal("45", h.points.txt_credit.text);
+		Assert.Equal(45, PlayerPrefs.GetInt("credit"));
+	}
+
+	[Fact]
+	public void countdownGrants20CreditsShownAndSaved() {
+		h.points.setCredit(-100);
 		h.command("wait 1");
 		Assert.Equal("Time: 59", h.points.TextTimeCredit.text);
 		h.command("wait 59");
 		Assert.Equal("+ 20 credit", h.points.TextTimeCredit.text);
-		h.points.setCredit(5);
-		Assert.Equal("125", h.points.txt_credit.text);
-		h.command("wait 1");
-		Assert.Equal("Time: 59", h.points.TextTimeCredit.text);
+		Assert.Equal("20", h.points.txt_credit.text);
+		Assert.Equal(20, PlayerPrefs.GetInt("credit"));
+		h.command("spin");
+		Assert.Equal(10, PlayerPrefs.GetInt("credit"));
 	}
 
 	[Fact]
