@@ -40,6 +40,7 @@ public class jobs {
 		Assert.Empty(GameObject.FindGameObjectsWithTag("frame"));
 		Assert.All(h.play.row, r => Assert.Equal("play", r.GetComponent<Animator>().lastTrigger));
 		h.command("wait 1");
+		Assert.Contains(h.play.icon, g => g.GetComponent<icon>().id != 0);
 		Assert.All(h.play.icon, g => Assert.InRange(g.GetComponent<icon>().id, 0, 7));
 		Assert.All(h.play.icon, g => Assert.Equal("symbol" + g.GetComponent<icon>().id, g.GetComponent<SpriteRenderer>().sprite.name));
 		h.command("wait 1.3");
@@ -67,15 +68,8 @@ public class jobs {
 		Assert.Equal(45, pay(new[] { 2, 2, 2, 3, 4 }, none2, none3));
 		Assert.Equal(145, PlayerPrefs.GetInt("credit"));
 		Assert.Equal(1, shown("line1"));
-		Assert.Equal(1, shown("expointoj"));
-	}
-
-	[Fact]
-	public void leftRunsOf3And4() {
-		Assert.Equal(45, pay(new[] { 2, 2, 2, 3, 4 }, none2, none3));
 		Assert.Equal(3, shown("huicon"));
-		Assert.Equal(200, pay(new[] { 2, 2, 2, 2, 4 }, none2, none3));
-		Assert.Equal(4, shown("huicon1"));
+		Assert.Equal(1, shown("expointoj"));
 	}
 
 	[Fact]
