@@ -117,8 +117,9 @@ public class host {
 		if (Application.openedURL != null) said += "opened link " + Application.openedURL + "\n";
 		if (Application.levelName != null || Application.levelIndex != null) {
 			int index = Application.levelIndex ?? Array.IndexOf(scenes, Application.levelName);
-			if (index >= 0 && index < scenes.Length) load(index);
-			said += index >= 0 && index < scenes.Length ? "loaded scene " + scenes[index] + "\n" : "no such scene\n";
+			bool known = index >= 0 && index < scenes.Length;
+			if (known) load(index);
+			said += known ? "loaded scene " + scenes[index] + "\n" : "no such scene\n";
 		}
 		if (Application.quitting) {
 			running = false;
