@@ -563,7 +563,7 @@ public class matrix : MonoBehaviour {
 		}
 		// pointControl must be on this same GameObject. If it is missing, pc is null and the first
 		// setCredit call throws.
-		pointControl pc = base.gameObject.GetComponent<pointControl>();
+		pointControl pc = gameObject.GetComponent<pointControl>();
 		// Payout per symbol for runs of 3 / 4 / 5. Ids 0 and 3 pay 15/40/200, ids 1 and 5 pay
 		// 5/20/100, ids 4 and 6 pay 10/30/150, and ids 2 and 7 pay 45/200/1200. For example, five
 		// of id 2 on one line adds 1200.
