@@ -7,7 +7,7 @@ public class pointControl : MonoBehaviour {
 	public  Text txtWin;
 	public Text TextTimeCredit;
 	int mycredit;
-	int tam;
+	int creditWin;
 	int timeaddpiot=60;
 	public GameObject uiTimeAddcredit;
 
@@ -38,13 +38,13 @@ public class pointControl : MonoBehaviour {
 		
 	}
 	public void setCreditWin(){
-		tam=0;
+		creditWin=0;
 		txtWin.text="-----";
 	}
 	public void setCredit(int credit){
 		if(credit>0){
-			tam+=credit;
-			txtWin.text=tam+"";
+			creditWin+=credit;
+			txtWin.text=creditWin+"";
 		}
 		// The balance after the change is tested, so the credit never goes below zero.
 		if(mycredit+credit>=0){

@@ -6,7 +6,7 @@ public class shop : MonoBehaviour {
 	public Image x;
 	public Text yorcredit;
 	public Text txSms;
-	int vt;
+	int index;
 	// Use this for initialization
 	void Start () {
 		yorcredit.text=""+PlayerPrefs.GetInt("credit");
@@ -18,14 +18,14 @@ public class shop : MonoBehaviour {
 	}
 	public void btnnext(int t){
 		// Steps by t and wraps to the first sprite when it runs past either end.
-		if(vt<slotbuy.Length && vt>=0){
-			vt+=t;
-			if(vt>=slotbuy.Length || vt<0){
-				vt=0;
+		if(index<slotbuy.Length && index>=0){
+			index+=t;
+			if(index>=slotbuy.Length || index<0){
+				index=0;
 			}
-			x.sprite=slotbuy[vt];
+			x.sprite=slotbuy[index];
 		}else {
-			vt=0;
+			index=0;
 		}
 
 
