@@ -32,18 +32,18 @@ public class matrix : MonoBehaviour {
 		ismegawin = true;
 		iswinmini = true;
 		// cheking row
-		kt1();
-		kt2();
-		kt3();
-		kt4();
-		kt5();
-		kt6();
-		kt7();
-		kt8();
-		kt9();
+		checkLine1();
+		checkLine2();
+		checkLine3();
+		checkLine4();
+		checkLine5();
+		checkLine6();
+		checkLine7();
+		checkLine8();
+		checkLine9();
 	}
 	// check row 1
-	void kt1(){
+	void checkLine1(){
 		// Left-anchored check: columns 0, 1 and 2 must share the id of column 0 before longer runs
 		// are tested. A run that does not start at column 0 never pays here.
 		if (row1[0].GetComponent<icon>().id == row1[1].GetComponent<icon>().id && row1[0].GetComponent<icon>().id == row1[2].GetComponent<icon>().id) {
@@ -114,7 +114,7 @@ public class matrix : MonoBehaviour {
 		}
 	}
 	// Check row 2
-	void kt2(){
+	void checkLine2(){
 		if (row2[0].GetComponent<icon>().id == row2[1].GetComponent<icon>().id && row2[0].GetComponent<icon>().id == row2[2].GetComponent<icon>().id) {
 			GameObject auss1 = Instantiate(numActive[1],new Vector3(0f,0f,0f), Quaternion.identity) as GameObject;
 			if (row2[0].GetComponent<icon>().id == row2[3].GetComponent<icon>().id) {
@@ -167,7 +167,7 @@ public class matrix : MonoBehaviour {
 		}
 	}
 	// Check row 3
-	void kt3(){
+	void checkLine3(){
 		if (row3[0].GetComponent<icon>().id == row3[1].GetComponent<icon>().id && row3[0].GetComponent<icon>().id == row3[2].GetComponent<icon>().id) {
 			GameObject aus1 = Instantiate(numActive[2],new Vector3(0f,0f,0f), Quaternion.identity) as GameObject;
 			if (row3[0].GetComponent<icon>().id == row3[3].GetComponent<icon>().id) {
@@ -220,7 +220,7 @@ public class matrix : MonoBehaviour {
 		}
 	}
 	// Check row 4
-	void kt4(){
+	void checkLine4(){
 		// Line 4 is a V shape: row 3 at column 0, row 2 at column 1, row 1 at column 2, row 2 at
 		// column 3, row 3 at column 4.
 		if (row3[0].GetComponent<icon>().id == row2[1].GetComponent<icon>().id && row3[0].GetComponent<icon>().id == row1[2].GetComponent<icon>().id) {
@@ -279,7 +279,7 @@ public class matrix : MonoBehaviour {
 		}
 	}
 	// Check row 5
-	void kt5(){
+	void checkLine5(){
 		// Line 5 is an inverted V: row 1 at columns 0 and 4, row 2 at columns 1 and 3, row 3 at
 		// column 2.
 		if (row1[0].GetComponent<icon>().id == row2[1].GetComponent<icon>().id && row1[0].GetComponent<icon>().id == row3[2].GetComponent<icon>().id) {
@@ -334,7 +334,7 @@ public class matrix : MonoBehaviour {
 		}
 	}
 	// Check row 6
-	void kt6(){
+	void checkLine6(){
 		// Line 6 runs along row 3 but dips to row 2 at the middle column 2.
 		if (row3[0].GetComponent<icon>().id == row3[1].GetComponent<icon>().id && row3[0].GetComponent<icon>().id == row2[2].GetComponent<icon>().id) {
 			GameObject aus1 = Instantiate(numActive[5],new Vector3(0f,0f,0f), Quaternion.identity) as GameObject;
@@ -388,7 +388,7 @@ public class matrix : MonoBehaviour {
 		}
 	}
 	// Check row 7
-	void kt7(){
+	void checkLine7(){
 		// Line 7 runs along row 1 but dips to row 2 at the middle column 2.
 		if (row1[0].GetComponent<icon>().id == row1[1].GetComponent<icon>().id && row1[0].GetComponent<icon>().id == row2[2].GetComponent<icon>().id) {
 			GameObject aus1 = Instantiate(numActive[6],new Vector3(0f,0f,0f), Quaternion.identity) as GameObject;
@@ -442,7 +442,7 @@ public class matrix : MonoBehaviour {
 		}
 	}
 	// Check row 8
-	void kt8(){
+	void checkLine8(){
 		// Line 8 starts and ends on row 2, with columns 1 to 3 taken from row 3.
 		if (row2[0].GetComponent<icon>().id == row3[1].GetComponent<icon>().id && row2[0].GetComponent<icon>().id == row3[2].GetComponent<icon>().id) {
 			GameObject aus1 = Instantiate(numActive[7],new Vector3(0f,0f,0f), Quaternion.identity) as GameObject;
@@ -496,7 +496,7 @@ public class matrix : MonoBehaviour {
 		}
 	}
 	// Check row 9
-	void kt9(){
+	void checkLine9(){
 		// Line 9 starts and ends on row 2, with columns 1 to 3 taken from row 1.
 		if (row2[0].GetComponent<icon>().id == row1[1].GetComponent<icon>().id && row2[0].GetComponent<icon>().id == row1[2].GetComponent<icon>().id) {
 			GameObject aus1 = Instantiate(numActive[8],new Vector3(0f,0f,0f), Quaternion.identity) as GameObject;
@@ -559,7 +559,7 @@ public class matrix : MonoBehaviour {
 			Destroy(expoint,3f);
 			iswinmini = false;
 		} else {
-			StartCoroutine (huung2 ());
+			StartCoroutine (delayedEffect ());
 		}
 		// pointControl must be on this same GameObject. If it is missing, pc is null and the first
 		// setCredit call throws.
@@ -660,7 +660,7 @@ public class matrix : MonoBehaviour {
 		}
 	}
 	// hieu ung
-	IEnumerator huung2(){
+	IEnumerator delayedEffect(){
 		yield return new WaitForSeconds(1f);
 		GameObject expoint = Instantiate (expointoj, row1 [2].transform.position, Quaternion.identity) as GameObject;
 		Destroy(expoint,3f);
